@@ -1,0 +1,40 @@
+// Replacement for the outside library System.DirectoryServices.AccountManagement, which Mono lacks: only the
+// members that Remote_Commander calls, doing their work as LDAP searches through System.DirectoryServices.
+using System.Collections.Generic;
+
+namespace System.DirectoryServices.AccountManagement
+{
+    public enum ContextType
+    {
+        Domain = 1
+    }
+
+    public class PrincipalContext
+    {
+        /// <summary>A host name, or host:port.</summary>
+        internal string server;
+        internal string namingContext;
+
+        public PrincipalContext(ContextType contextType, string name)
+        {
+            this.server = name;
+            // Reading the root entry contacts the server, and throws when it cannot be contacted.
+            SearchResult root = Search("", "(objectClass=*)", SearchScope.Base, "namingContexts")[0];
+            this.namingContext = (string)root.Properties["namingContexts"][0];
+        }
+
+        internal List<SearchResult> Search(string dn, string filter, SearchScope scope, params string[] properties)
+        {
+            var results = new List<SearchResult>();
+            string path = "LDAP://" + server + (dn == string.Empty ? string.Empty : "/" + dn);
+            using (var searcher = new DirectorySearcher(new DirectoryEntry(path), filter, properties, scope))
+            {
+                foreach (SearchResult result in searcher.FindAll())
+                {
+                    results.Add(result);
+                }
+            }
+            return results;
+        }
+    }
+}
