@@ -1,3 +1,5 @@
+using System;
+using System.DirectoryServices.AccountManagement;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,6 +39,26 @@ namespace Remote_Commander.Tests
             var dialog = new frm_connectToAD();
             dialog.Controls["txt_DomainController"].Text = domainController;
             return dialog;
+        }
+
+        /// <summary>The filter dialog closed with OK: on a group when groupName is given, else on all computers.</summary>
+        static frm_computerFilter Filter(string groupName)
+        {
+            var filter = new frm_computerFilter();
+            if (groupName != null)
+            {
+                ((RadioButton)filter.Controls["rad_filterComputers"]).Checked = true;
+                filter.Controls["txt_groupName"].Text = groupName;
+            }
+            Assert.Null(Click(filter, "btn_OK"));
+            return filter;
+        }
+
+        static PrincipalContext Connection()
+        {
+            var dialog = Connect("localhost");
+            Click(dialog, "btn_connectToAD");
+            return dialog.ActiveDirectoryConnection;
         }
 
         [Fact]
@@ -80,9 +102,7 @@ namespace Remote_Commander.Tests
             ((RadioButton)filter.Controls["rad_allComputers"]).Checked = true;
             Assert.False(groupBox.Enabled);
             Assert.True(filter.allComputersSelected);
-            ((RadioButton)filter.Controls["rad_filterComputers"]).Checked = true;
-            groupBox.Text = "Workstations";
-            Assert.Null(Click(filter, "btn_OK"));
+            filter = Filter("Workstations");
             Assert.False(filter.allComputersSelected);
             Assert.Equal("Workstations", filter.groupName);
             Assert.False(filter.Visible);
@@ -97,6 +117,25 @@ namespace Remote_Commander.Tests
             Assert.Null(filter.groupName);
             Assert.True(filter.Visible);
             filter.Close();
+        }
+
+        [Fact]
+        public void ListsEveryComputerOfTheDomain()
+        {
+            Assert.Equal(new[] { "PC01", "PC02", "PC03", "SERVER01" }, Program.ListComputers(Connection(), Filter(null)).OrderBy(name => name));
+        }
+
+        [Fact]
+        public void ListsTheComputersOfAGroupAndOfTheGroupsNestedInIt()
+        {
+            Assert.Equal(new[] { "PC01", "PC02", "PC03" }, Program.ListComputers(Connection(), Filter("Workstations")).OrderBy(name => name));
+        }
+
+        [Fact]
+        public void AnUnknownGroupTakesTheErrorPath()
+        {
+            var error = Assert.Throws<ArgumentException>(() => Program.ListComputers(Connection(), Filter("Work*")));
+            Assert.Contains("Work*", error.Message);
         }
     }
 }
