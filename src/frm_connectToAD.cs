@@ -32,7 +32,7 @@ namespace Remote_Commander
             //validation
             if (txt_DomainController.Text == string.Empty)
             {
-                System.Windows.Forms.MessageBox.Show("You must enter a valid IP address or hostname.");
+                MessageBox.Show("You must enter a valid IP address or hostname.");
                 return;
             }
 
